@@ -308,8 +308,8 @@ namespace XtraToolBox
 		}
 
 		/// <summary>
-		/// Returns "Complete", "Error" for an unknown method name, or the exception message. The
-		/// values returned by the get methods are dropped.
+		/// Returns "Complete", what the get methods return, "Error" for an unknown method name, or
+		/// the exception message.
 		/// </summary>
 		public string Invoke(string MethodName, string Parameter)
 		{
@@ -334,7 +334,7 @@ namespace XtraToolBox
 						//解析参数
 						ParamAnalytic p12=new ParamAnalytic(Parameter);
 						string p12_t1=p12.GetParamText("ItemText");
-						this.GetSpecifyComponent(p12_t1);
+						re=this.GetSpecifyComponent(p12_t1);
 						break;
 					case "ADDCOMPONENTTYPE":
 						//参数示例：<param><ItemText>itemtext1</ItemText><ImagePath>c:\abc.ico</ImagePath><ItemType>xxx.Area.dll,xxx.Area</ItemType></param>
@@ -347,7 +347,7 @@ namespace XtraToolBox
 						this.AddComponentType(p13_t1,p13_t2,p13_t3,p13_t4);
 						break;
 					case "GETCOMPONENTLIST":
-						this.GetComponentList();
+						re=this.GetComponentList();
 						break;
 					case "CLEARALLCOMPONENT":
 						this.ClearAllComponent();
@@ -507,9 +507,8 @@ namespace XtraToolBox
 				{
 					if(TestnavBarControl.Groups[s].Caption==TestnavBarControl.Groups[t].Caption)
 					{
-						// After RemoveAt the next caption moves into index t, and then t is
-						// incremented. Three equal captions in a row leave one duplicate behind.
-						TestnavBarControl.Groups.RemoveAt(t);
+						// After RemoveAt the next caption moves into index t, so t is checked again.
+						TestnavBarControl.Groups.RemoveAt(t--);
 					}
 				}
 			}
