@@ -77,7 +77,7 @@ namespace XtraToolBox.Tests
 		[Fact]
 		public void LoadsEachGroupOnceWithItsItemsFromALocalFile()
 		{
-			NavBarControl navBar=NavBar(Load(AlternatingGroups,out string path));
+			NavBarControl navBar=NavBar(Load(AlternatingGroups,out _));
 
 			Assert.Equal(new[] { "A","B" },navBar.Groups.Select(group=>group.Caption));
 			Assert.Equal(new[] { "a1","a2","a3" },Captions(navBar.Groups[0]));
@@ -130,7 +130,7 @@ namespace XtraToolBox.Tests
 		[Fact]
 		public void GetSpecifyComponentReturnsTheItemsXmlOrEmpty()
 		{
-			XtraToolBox toolBox=Load(AlternatingGroups,out string path);
+			XtraToolBox toolBox=Load(AlternatingGroups,out _);
 
 			Assert.Equal(Item("b2","B"),toolBox.Invoke("GetSpecifyComponent","<param><ItemText>b2</ItemText></param>"));
 			Assert.Equal("",toolBox.Invoke("GetSpecifyComponent","<param><ItemText>c1</ItemText></param>"));
@@ -139,7 +139,7 @@ namespace XtraToolBox.Tests
 		[Fact]
 		public void GetComponentListReturnsAllItems()
 		{
-			XtraToolBox toolBox=Load(Items(Item("a1","A"),Item("b1","B")),out string path);
+			XtraToolBox toolBox=Load(Items(Item("a1","A"),Item("b1","B")),out _);
 
 			Assert.Equal(Items(Item("a1","A"),Item("b1","B")),toolBox.Invoke("GetComponentList",""));
 		}
@@ -158,7 +158,7 @@ namespace XtraToolBox.Tests
 		[Fact]
 		public void ClickingAnItemRaisesItemClickWithItsTypeAndText()
 		{
-			XtraToolBox toolBox=Load(AlternatingGroups,out string path);
+			XtraToolBox toolBox=Load(AlternatingGroups,out _);
 			int clicks=0;
 			toolBox.ItemClick+=delegate { clicks++; };
 
@@ -173,7 +173,7 @@ namespace XtraToolBox.Tests
 		[Fact]
 		public void ClickingAGroupCaptionOpensAndClosesIt()
 		{
-			NavBarControl navBar=NavBar(Load(AlternatingGroups,out string path));
+			NavBarControl navBar=NavBar(Load(AlternatingGroups,out _));
 
 			// Group B's caption follows group A's caption and its three item rows.
 			Mouse(navBar,"OnMouseDown",10,90);
@@ -185,7 +185,7 @@ namespace XtraToolBox.Tests
 		[Fact]
 		public void InvokeAnswersErrorForAnUnknownMethodAndTheMessageOfAFailure()
 		{
-			XtraToolBox toolBox=Load(AlternatingGroups,out string path);
+			XtraToolBox toolBox=Load(AlternatingGroups,out _);
 
 			Assert.Equal("Error",toolBox.Invoke("Paint",""));
 			Assert.Equal(Assert.Throws<XmlException>(()=>new ParamAnalytic("a1")).Message,toolBox.Invoke("DelSpecifyComponent","a1"));
