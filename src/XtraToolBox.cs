@@ -11,7 +11,8 @@ namespace XtraToolBox
 {
 	/// <summary>
 	/// Toolbox panel that mirrors an XML item list into a NavBar. ToolBoxXml is the single source;
-	/// every change saves it to _xmlpath and then rebuilds the groups and items from it.
+	/// every change saves it to _xmlpath, when one is set, and then rebuilds the groups and items
+	/// from it.
 	/// </summary>
 	public class XtraToolBox : System.Windows.Forms.UserControl, ICustomToolBox, ClassDefine.IComponent
 	{
@@ -156,7 +157,8 @@ namespace XtraToolBox
 					// Removing a node does not break this loop because SelectNodes returns a
 					// snapshot list. The file is saved once for each match.
 					ParentXE.RemoveChild(node);
-					ToolBoxXml.Save(_xmlpath);
+					if(!string.IsNullOrEmpty(_xmlpath))
+						ToolBoxXml.Save(_xmlpath);
 				}
 			}
 			this.Refresh();
@@ -215,7 +217,8 @@ namespace XtraToolBox
 			newie.Attributes.Append(att2);
 			newie.Attributes.Append(att4);
 			ParentXE.InsertAfter(newie,ParentXE.LastChild);
-			ToolBoxXml.Save(_xmlpath);
+			if(!string.IsNullOrEmpty(_xmlpath))
+				ToolBoxXml.Save(_xmlpath);
 
 			this.Refresh();
 		}
@@ -241,7 +244,8 @@ namespace XtraToolBox
 			XmlElement rootele=ToolBoxXml.DocumentElement;
 			// RemoveAll also strips the root's attributes, not only its items.
 			rootele.RemoveAll();
-			ToolBoxXml.Save(_xmlpath);
+			if(!string.IsNullOrEmpty(_xmlpath))
+				ToolBoxXml.Save(_xmlpath);
 			this.Refresh();
 		}
 

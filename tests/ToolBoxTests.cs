@@ -106,14 +106,21 @@ namespace XtraToolBox.Tests
 		public void AddComponentTypeSavesTheItemAndShowsItInItsGroup()
 		{
 			XtraToolBox toolBox=Load(Items(Item("a1","A")),out string path);
+			string parameter="<param><ItemText>b1</ItemText><ImagePath>b1.ico</ImagePath><ItemType>B.dll,b1</ItemType><ItemGroup>B</ItemGroup></param>";
 
-			Assert.Equal("Complete",toolBox.Invoke("AddComponentType",
-				"<param><ItemText>b1</ItemText><ImagePath>b1.ico</ImagePath><ItemType>B.dll,b1</ItemType><ItemGroup>B</ItemGroup></param>"));
+			Assert.Equal("Complete",toolBox.Invoke("AddComponentType",parameter));
 
 			XmlDocument saved=new XmlDocument();
 			saved.Load(path);
 			Assert.Equal(Item("b1","B","b1.ico"),saved.DocumentElement.LastChild.OuterXml);
 			Assert.Equal(new[] { "b1" },Captions(NavBar(toolBox).Groups.Single(group=>group.Caption=="B")));
+
+			// Items handed in by the host, with no file to save to, are still added and shown.
+			XtraToolBox hosted=new XtraToolBox();
+			hosted.SetPropertyValue("XMLDataControl",new HostItems { Xml=Items(Item("a1","A")) });
+			hosted.Initialize("");
+			Assert.Equal("Complete",hosted.Invoke("AddComponentType",parameter));
+			Assert.Equal(new[] { "b1" },Captions(NavBar(hosted).Groups.Single(group=>group.Caption=="B")));
 		}
 
 		[Fact]
