@@ -521,6 +521,7 @@ namespace XtraToolBox
 		private void AddItem()
 		{
 			//添加组件
+			TestnavBarControl.Items.Clear();
 			XmlNodeList xmlmain=ToolBoxXml.SelectNodes("/ToolBoxItems/Item");
 			foreach(XmlNode xml in xmlmain)
 			{				
@@ -537,7 +538,8 @@ namespace XtraToolBox
 						{
 							// Icons are scaled to the configured size, for example a 256x256 icon
 							// becomes 24x24 by default.
-							Item.SmallImage = System.Drawing.Image.FromFile(imgpath).GetThumbnailImage(_imageWidth,_imageHeight,null,IntPtr.Zero);
+							using(Image image=System.Drawing.Image.FromFile(imgpath))
+								Item.SmallImage = image.GetThumbnailImage(_imageWidth,_imageHeight,null,IntPtr.Zero);
 						}
 						else
 						{
