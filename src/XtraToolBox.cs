@@ -231,8 +231,7 @@ namespace XtraToolBox
 			XmlNode n=ToolBoxXml.DocumentElement.SelectSingleNode("/ToolBoxItems");
 			// The root element is rebuilt around its inner XML, so the result holds no XML
 			// declaration.
-			string XamlStr="<ToolBoxItems>"+n.InnerXml+"</ToolBoxItems>";
-			return XamlStr;
+			return "<ToolBoxItems>"+n.InnerXml+"</ToolBoxItems>";
 		}
 
 		/// <summary>
