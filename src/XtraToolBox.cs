@@ -177,7 +177,7 @@ namespace XtraToolBox
 				{
 					// When several items share the same Text, the last match is the one returned.
 					// If nothing matches, the result is an empty string.
-					re=node.OuterXml.ToString();
+					re=node.OuterXml;
 				}
 			}
 			return re;
@@ -439,7 +439,7 @@ namespace XtraToolBox
 				ToolBoxXml.LoadXml(_xmlControl.GetToolBoxItems());
 				this.Refresh();
 			}
-			else if(_xmlpath!=null && _xmlpath.ToString()!="")
+			else if(_xmlpath!=null && _xmlpath!="")
 			{
 				this.LoadComponentFormLocal();
 			}
