@@ -591,7 +591,7 @@ namespace XtraToolBox
 				if (hInfo.InGroupCaption && !hInfo.InGroupButton) hInfo.Group.Expanded = !hInfo.Group.Expanded;
 			}
 		}
-		private void TestnavBarControl_NavDragOver(object sender, DevExpress.XtraNavBar.ViewInfo.NavBarDragDropEventArgs e)
+		private void TestnavBarControl_NavDragDrop(object sender, DevExpress.XtraNavBar.ViewInfo.NavBarDragDropEventArgs e)
 		{
 		}
 		#endregion
@@ -653,7 +653,7 @@ namespace XtraToolBox
 			this.TestnavBarControl.TabIndex = 0;
 			this.TestnavBarControl.Text = "navBarControl1";
 			this.TestnavBarControl.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TestnavBarControl_MouseDown);
-			this.TestnavBarControl.NavDragDrop += new DevExpress.XtraNavBar.ViewInfo.NavBarDragDropEventHandler(this.TestnavBarControl_NavDragOver);
+			this.TestnavBarControl.NavDragDrop += new DevExpress.XtraNavBar.ViewInfo.NavBarDragDropEventHandler(this.TestnavBarControl_NavDragDrop);
 			// 
 			// TestnavBarGroup
 			// 
