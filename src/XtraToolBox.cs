@@ -560,14 +560,14 @@ namespace XtraToolBox
 		private void SetDesignXMLControl(object sender,NavBarLinkEventArgs e)
 		{
 			//当前选中的控件	
-			string temp=e.Link.Caption;
+			string caption=e.Link.Caption;
 			this.TestnavBarControl.SelectedLink=e.Link;
 			ParamAnalytic pa;
 			foreach(System.Xml.XmlNode n in ToolBoxXml.SelectNodes("/ToolBoxItems/Item"))
 			{
 				// Items are matched by caption, so Text must be unique to identify the clicked
 				// type.
-				if(n.Attributes[1].Value==temp)
+				if(n.Attributes[1].Value==caption)
 				{
 					pa=new ParamAnalytic();
 					// The event parameter is written in the form "Type,Text" under the key "type",
